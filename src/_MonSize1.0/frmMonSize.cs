@@ -351,7 +351,7 @@ namespace MonitorSizeCalculator {
             this.trbMonY.TabIndex = 0;
             this.trbMonY.Value = 600;
             this.trbMonY.ValueChanged += new System.EventHandler(this.frmMonSize_Load);
-            this.trbMonY.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+            this.trbMonY.Scroll += new System.EventHandler(this.trbMonY_Scroll);
             // 
             // groupBox3
             // 
@@ -456,7 +456,7 @@ namespace MonitorSizeCalculator {
 
         }
 
-        private void trackBar1_Scroll(object sender, EventArgs e) {
+        private void trbMonY_Scroll(object sender, EventArgs e) {
             screenY = Convert.ToInt32(trbMonY.Value);
         }
 
