@@ -43,7 +43,6 @@ namespace MonitorSizeCalculator {
         private void InitializeSurface() {
             Graphics g = Graphics.FromImage(m_objDrawingSurface);
             g.Clear(Color.LightSlateGray);
-            Rectangle R = new Rectangle(coordX, coordY, m_objDrawingSurface.Width, m_objDrawingSurface.Height);
             double diagonal;
             Pen pen;
             Pen pen2;
@@ -73,7 +72,7 @@ namespace MonitorSizeCalculator {
 
             if (!rdbInches.Checked) {
                 lblScreenHeight.Location = new Point((coordX +6), coordY + Convert.ToInt32(screenY) / 2 - 16);
-                lblScreenHeight.Text = Convert.ToInt32(screenY.ToString()) + " mm";
+                lblScreenHeight.Text = Convert.ToInt32(screenY).ToString() + " mm";
                 lblScreenWidth.Location = new Point((Convert.ToInt32(screenX) / 2 + coordX - 28 ), coordY + 7);
                 lblScreenWidth.Text = Convert.ToInt32(screenX).ToString() + " mm";
                 lblScreenDiagonal.Location = new Point((Convert.ToInt32(screenX) / 2 + coordX - 20 ), coordY + Convert.ToInt32(screenY) / 2 + 7);
@@ -457,7 +456,7 @@ namespace MonitorSizeCalculator {
         }
 
         private void trbMonY_Scroll(object sender, EventArgs e) {
-            screenY = Convert.ToInt32(trbMonY.Value);
+            screenY = trbMonY.Value;
         }
 
         private void clickHelp(object sender, CancelEventArgs e) {
